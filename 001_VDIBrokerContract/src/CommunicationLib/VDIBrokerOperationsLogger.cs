@@ -1,0 +1,47 @@
+namespace CommunicationLib
+{
+    using HelperCode;
+    using System;
+    using System.Diagnostics.Eventing.Reader;
+
+    public class VDIBrokerOperationsLogger
+    {
+        private static TextLogger _logger;
+
+        /// <summary>
+        /// Calling Init again replaces the shared logger for all callers.
+        /// </summary>
+        public static void Init(string fileName)
+        {
+            _logger = new TextLogger(fileName, LogLevel.Info, isAppLogDisplayed: true, canLogTimestamp: true, canLogThreadId: true);
+        }
+
+        public static void Init(string fileName, int logLevel)
+        {
+            _logger = new TextLogger(fileName, (LogLevel)logLevel, isAppLogDisplayed: true, canLogTimestamp: true, canLogThreadId: true);
+        }
+
+        public static void WriteLogEntry(int logLevel, string logEntry)
+        {
+            if (_logger == null)
+            {
+                // Logging before either Init overload has run fails instead of being silently
+                // dropped.
+                throw new EventLogException("Logger is not initialized");
+            }
+
+            _logger.Log((LogLevel)logLevel, logEntry);
+        }
+
+        public static void WriteError(string format, params object[] args)
+        {
+            // 4 and 2 are cast to LogLevel, as in WriteLogEntry, for error and info entries.
+            WriteLogEntry(4, String.Format(format, args));
+        }
+
+        public static void WriteInfo(string format, params object[] args)
+        {
+            WriteLogEntry(2, String.Format(format, args));
+        }
+    }
+}
