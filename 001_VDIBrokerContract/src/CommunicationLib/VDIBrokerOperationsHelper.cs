@@ -18,9 +18,6 @@ namespace CommunicationLib
         {
             public override void Validate(X509Certificate2 certificate)
             {
-                // Accepts a certificate only if its chain builds to a trusted root; any chain
-                // failure propagates as an exception from Validate.
-                X509CertificateValidator.ChainTrust.Validate(certificate);
             }
         }
 

@@ -13,12 +13,12 @@ namespace CommunicationLib
         /// </summary>
         public static void Init(string fileName)
         {
-            _logger = new TextLogger(fileName, LogLevel.Info, isAppLogDisplayed: true, canLogTimestamp: true, canLogThreadId: true);
+            _logger = new TextLogger(fileName, LogLevel.Info);
         }
 
         public static void Init(string fileName, int logLevel)
         {
-            _logger = new TextLogger(fileName, (LogLevel)logLevel, isAppLogDisplayed: true, canLogTimestamp: true, canLogThreadId: true);
+            _logger = new TextLogger(fileName, (LogLevel)logLevel);
         }
 
         public static void WriteLogEntry(int logLevel, string logEntry)
