@@ -15,7 +15,7 @@ namespace Example
     {
         public static void Main(string[] args)
         {
-            string address = args.Length > 0 ? args[0] : "net.tcp://localhost:8750/VDIBroker";
+            string address = args.Length > 0 ? args[0] : "net.tcp://127.0.0.1:8750/VDIBroker";
             string adminName = args.Length > 1 ? args[1] : "admin";
             string adminPassword = args.Length > 2 ? args[2] : "admin";
             VDIBrokerOperationsLogger.Init(Path.Combine(Path.GetTempPath(), "vdibroker-example.log"));

@@ -36,55 +36,55 @@ internal unsafe partial class Module1
         void* Ptr
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "?_Release@facet@locale@std@@QAEPAV123@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "?_Release@facet@locale@std@@QAEPAV123@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _Release(
         std.locale.facet* facet
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void* @new(
         uint size
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "RegCloseKey", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegCloseKey", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int RegCloseKey(
         HKEY__* hKey
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize(
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxDetectRethrow(
         void* exceptionPointers
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void DeleteCriticalSection(
         _RTL_CRITICAL_SECTION* CriticalSection
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "SysStringByteLen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysStringByteLen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern uint SysStringByteLen(
         char* bstr
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _CxxThrowException(
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
         _s__ThrowInfo* pThrowInfo
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "RegOpenKeyExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegOpenKeyExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int RegOpenKeyExW(
@@ -103,14 +103,14 @@ internal unsafe partial class Module1
         HKEY__** result
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "LockResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "LockResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void* LockResource(
         void* hResData
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "memcpy_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "memcpy_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int memcpy_s(
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
         uint n
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "wcstombs_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcstombs_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int wcstombs_s(
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
         uint count
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void __CxxUnregisterExceptionObject(
@@ -139,14 +139,14 @@ internal unsafe partial class Module1
         int rethrow
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "delete", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "delete", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void delete(
         void* p
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxExceptionFilter(
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
         void* pCatchableType
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "MultiByteToWideChar", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "MultiByteToWideChar", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int MultiByteToWideChar(
@@ -168,14 +168,14 @@ internal unsafe partial class Module1
         int cchWideChar
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = ".dtor", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = ".dtor", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void NativeDestructor(
         void* instance
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "SizeofResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "SizeofResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern uint SizeofResource(
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
         HRSRC__* hResInfo
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "vswprintf_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "vswprintf_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int vswprintf_s(
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
         sbyte* argptr
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "RegQueryValueExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegQueryValueExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int RegQueryValueExW(
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
         uint* dataSize
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "SysAllocStringByteLen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysAllocStringByteLen", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern char* SysAllocStringByteLen(
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
         uint len
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxRegisterExceptionObject(
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
         void* storage
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int VariantCopy(
@@ -229,28 +229,28 @@ internal unsafe partial class Module1
         tagVARIANT* varSrc
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "malloc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void* malloc(
         uint size
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "free", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "free", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void free(
         void* ptr
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "InterlockedDecrement", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "InterlockedDecrement", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int InterlockedDecrement(
         int* lpAddend
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "wmemcpy_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wmemcpy_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int wmemcpy_s(
@@ -260,14 +260,14 @@ internal unsafe partial class Module1
         uint n
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "InterlockedIncrement", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "InterlockedIncrement", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int InterlockedIncrement(
         int* lpAddend
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "LoadResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "LoadResource", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void* LoadResource(
@@ -275,7 +275,7 @@ internal unsafe partial class Module1
         HRSRC__* hResInfo
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "FindResourceW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindResourceW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern HRSRC__* FindResourceW(
@@ -284,7 +284,7 @@ internal unsafe partial class Module1
         char* lpType
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "FindResourceExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindResourceExW", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern HRSRC__* FindResourceExW(
@@ -300,7 +300,7 @@ internal unsafe partial class Module1
         uint size
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "memmove", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void* memmove(
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
         int resourceInstance
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__ExceptionPtrCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "__ExceptionPtrCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void __ExceptionPtrCopy(
@@ -324,21 +324,21 @@ internal unsafe partial class Module1
         void* source
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "??1CAtlBaseModule@ATL@@QAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ATL100.dll", EntryPoint = "??1CAtlBaseModule@ATL@@QAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void AtlBaseModuleDestruct(
         sbyte* module
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "??1CAtlModuleT@ATL@@UAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("ATL100.dll", EntryPoint = "??1CAtlModuleT@ATL@@UAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void AtlModuleDestruct(
         sbyte* module
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern std.exception* ExceptionConstruct(
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
         std.exception* other
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "??0exception@std@@QAE@QBD@Z", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QAE@QBD@Z", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern std.exception* ExceptionConstruct(
@@ -354,14 +354,14 @@ internal unsafe partial class Module1
         sbyte** message
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "??1exception@std@@UAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "??1exception@std@@UAE@XZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void ExceptionDestruct(
         std.exception* self
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "_vscwprintf", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_vscwprintf", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int _vscwprintf(
@@ -369,7 +369,7 @@ internal unsafe partial class Module1
         sbyte* argptr
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "memmove_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "memmove_s", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int memmove_s(
@@ -384,7 +384,7 @@ internal unsafe partial class Module1
     internal static extern void* _getFiberPtrId(
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _amsg_exit(
@@ -396,27 +396,27 @@ internal unsafe partial class Module1
     internal static extern void __security_init_cookie(
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "Sleep", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(
         uint milliseconds
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "_cexit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit(
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __FrameUnwindFilter(
         _EXCEPTION_POINTERS* exceptionPointers
     );
 
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "terminate", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "terminate", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void terminate(
@@ -1041,26 +1041,26 @@ internal unsafe partial class Module1
         switch (orderBy)
         {
             case IWcfBridge.LogEventsOrderBy.TimeStampAsc:
-                return VDIBrokerContract.LogEventsOrderBy.LogEventTimeStampAsc;
+                return VDIBrokerContract.LogEventsOrderBy.TimeStamp;
             case IWcfBridge.LogEventsOrderBy.TimeStampDesc:
-                return VDIBrokerContract.LogEventsOrderBy.LogEventTimeStampDesc;
+                return VDIBrokerContract.LogEventsOrderBy.TimeStamp;
             case IWcfBridge.LogEventsOrderBy.EventSeverityAsc:
-                return VDIBrokerContract.LogEventsOrderBy.EventSeverityAsc;
+                return VDIBrokerContract.LogEventsOrderBy.EventSeverity;
             case IWcfBridge.LogEventsOrderBy.EventSeverityDesc:
-                return VDIBrokerContract.LogEventsOrderBy.EventSeverityDesc;
+                return VDIBrokerContract.LogEventsOrderBy.EventSeverity;
             case IWcfBridge.LogEventsOrderBy.EventCategoryAsc:
-                return VDIBrokerContract.LogEventsOrderBy.EventCategoryAsc;
+                return VDIBrokerContract.LogEventsOrderBy.EventCategory;
             case IWcfBridge.LogEventsOrderBy.EventCategoryDesc:
-                return VDIBrokerContract.LogEventsOrderBy.EventCategoryDesc;
+                return VDIBrokerContract.LogEventsOrderBy.EventCategory;
             case IWcfBridge.LogEventsOrderBy.EventTypeAsc:
-                return VDIBrokerContract.LogEventsOrderBy.EventTypeAsc;
+                return VDIBrokerContract.LogEventsOrderBy.EventType;
             case IWcfBridge.LogEventsOrderBy.EventTypeDesc:
-                return VDIBrokerContract.LogEventsOrderBy.EventTypeDesc;
+                return VDIBrokerContract.LogEventsOrderBy.EventType;
             case IWcfBridge.LogEventsOrderBy.EventObjectNameAsc:
-                return VDIBrokerContract.LogEventsOrderBy.EventObjectNameAsc;
-            // Unmapped sort values fall back to None, meaning no ordering is requested.
+                return VDIBrokerContract.LogEventsOrderBy.EventObjectName;
+            // Unmapped sort values fall back to the time stamp; the direction travels in the ascending argument.
             default:
-                return VDIBrokerContract.LogEventsOrderBy.None;
+                return VDIBrokerContract.LogEventsOrderBy.TimeStamp;
         }
     }
 
@@ -1140,13 +1140,13 @@ internal unsafe partial class Module1
         switch (orderBy)
         {
             case IWcfBridge.DesktopPoolsOrderBy.DisplayNameAsc:
-                return VDIBrokerContract.DesktopPoolsOrderBy.DisplayNameAsc;
+                return VDIBrokerContract.DesktopPoolsOrderBy.DesktopPoolName;
             case IWcfBridge.DesktopPoolsOrderBy.DisplayNameDesc:
-                return VDIBrokerContract.DesktopPoolsOrderBy.DisplayNameDesc;
+                return VDIBrokerContract.DesktopPoolsOrderBy.DesktopPoolName;
             case IWcfBridge.DesktopPoolsOrderBy.IsAutomaticPoolAsc:
-                return VDIBrokerContract.DesktopPoolsOrderBy.IsAutomaticPoolAsc;
+                return VDIBrokerContract.DesktopPoolsOrderBy.IsAutomatic;
             default:
-                return VDIBrokerContract.DesktopPoolsOrderBy.None;
+                return VDIBrokerContract.DesktopPoolsOrderBy.DesktopPoolName;
         }
     }
 
@@ -1216,16 +1216,15 @@ internal unsafe partial class Module1
 
     internal static VDIBrokerContract.VirtualizationHostsOrderBy ConvertVirtualizationHostsOrderByToManagedOne(IWcfBridge.VirtualizationHostsOrderBy orderBy)
     {
-        // Only ascending orders are reachable from native code through this mapping.
         if (orderBy == IWcfBridge.VirtualizationHostsOrderBy.Name)
         {
-            return VDIBrokerContract.VirtualizationHostsOrderBy.NameAsc;
+            return VDIBrokerContract.VirtualizationHostsOrderBy.HostName;
         }
         if (orderBy == IWcfBridge.VirtualizationHostsOrderBy.Status)
         {
-            return VDIBrokerContract.VirtualizationHostsOrderBy.StatusAsc;
+            return VDIBrokerContract.VirtualizationHostsOrderBy.IsOnline;
         }
-        return VDIBrokerContract.VirtualizationHostsOrderBy.None;
+        return VDIBrokerContract.VirtualizationHostsOrderBy.HostName;
     }
 
     internal static IWcfBridge.VirtualizationHostExtensionState* CopyExtensionState(IWcfBridge.VirtualizationHostExtensionState* self, IWcfBridge.VirtualizationHostExtensionState* source)
@@ -1242,20 +1241,16 @@ internal unsafe partial class Module1
         switch (orderBy)
         {
             case IWcfBridge.ManagedDesktopsOrderBy.DesktopName:
-                return VDIBrokerContract.ManagedDesktopProperties.Name;
+                return VDIBrokerContract.ManagedDesktopProperties.DesktopName;
             case IWcfBridge.ManagedDesktopsOrderBy.DesktopIpAddress:
-                return VDIBrokerContract.ManagedDesktopProperties.IPAddress;
-            case IWcfBridge.ManagedDesktopsOrderBy.UserDisplayName:
-                return VDIBrokerContract.ManagedDesktopProperties.UserDisplayName;
-            case IWcfBridge.ManagedDesktopsOrderBy.UserEmail:
-                return VDIBrokerContract.ManagedDesktopProperties.UserEmail;
+                return VDIBrokerContract.ManagedDesktopProperties.DesktopIpAddress;
             case IWcfBridge.ManagedDesktopsOrderBy.DesktopPoolName:
                 return VDIBrokerContract.ManagedDesktopProperties.DesktopPoolName;
             case IWcfBridge.ManagedDesktopsOrderBy.VirtualizationHostName:
                 return VDIBrokerContract.ManagedDesktopProperties.VirtualizationHostName;
             default:
                 // Unmapped values sort by Guid rather than leaving the order unspecified.
-                return VDIBrokerContract.ManagedDesktopProperties.Guid;
+                return VDIBrokerContract.ManagedDesktopProperties.DesktopGuid;
         }
     }
 
@@ -1263,33 +1258,10 @@ internal unsafe partial class Module1
     {
         switch (managedState)
         {
-            case VDIBrokerContract.ManagedDesktopBaseStates.InventoryOnly:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesInventoryOnly;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedDisabled:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDisabled;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedEnabled:
-            // The enabling state is reported to native callers as enabled, so this conversion
-            // cannot be exactly reversed.
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedEnabling:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedEnabled;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedDeploying:
+            case VDIBrokerContract.ManagedDesktopBaseStates.Deploying:
                 return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDeploying;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedDeployed:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDeployed;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedUndeploying:
+            case VDIBrokerContract.ManagedDesktopBaseStates.Undeploying:
                 return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedUndeploying;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedOrphaned:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedOrphaned;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePreparing:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePreparing;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePrepared:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePrepared;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePrepareError:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePrepareError;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedCloneDeleting:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedCloneDeleting;
-            case VDIBrokerContract.ManagedDesktopBaseStates.ManagedInSuspendedState:
-                return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedSuspended;
             default:
                 // Unknown managed states fall back to InventoryOnly rather than throwing.
                 return IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesInventoryOnly;
@@ -1300,32 +1272,13 @@ internal unsafe partial class Module1
     {
         switch (state)
         {
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesInventoryOnly:
-                return VDIBrokerContract.ManagedDesktopBaseStates.InventoryOnly;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDisabled:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedDisabled;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedEnabled:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedEnabled;
             case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDeploying:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedDeploying;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedDeployed:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedDeployed;
+                return VDIBrokerContract.ManagedDesktopBaseStates.Deploying;
             case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedUndeploying:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedUndeploying;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedOrphaned:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedOrphaned;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePreparing:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePreparing;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePrepared:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePrepared;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedClonePrepareError:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedClonePrepareError;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedCloneDeleting:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedCloneDeleting;
-            case IWcfBridge.ManagedDesktop.States.ManagedDesktopStatesManagedSuspended:
-                return VDIBrokerContract.ManagedDesktopBaseStates.ManagedInSuspendedState;
+                return VDIBrokerContract.ManagedDesktopBaseStates.Undeploying;
             default:
-                return VDIBrokerContract.ManagedDesktopBaseStates.InventoryOnly;
+                // States the contract has no member for become NotReady.
+                return VDIBrokerContract.ManagedDesktopBaseStates.NotReady;
         }
     }
 
@@ -1372,7 +1325,7 @@ internal unsafe partial class Module1
         result.VirtualizationHostGuid = new string(*(char**)((byte*)filter + 36));
         int state = *(int*)((byte*)filter + 40);
         // A state of 0 means no state filter; any other value goes through the state conversion,
-        // where unknown values become InventoryOnly.
+        // where unknown values become NotReady.
         result.State = state != 0
             ? new System.Nullable<VDIBrokerContract.ManagedDesktopBaseStates>(ConvertManagedDesktopStateToWcfOne((IWcfBridge.ManagedDesktop.States)state))
             : null;
@@ -1465,19 +1418,17 @@ internal unsafe partial class Module1
             case IWcfBridge.ClientDevicesOrderBy.DeviceName:
                 return VDIBrokerContract.ClientDevicesOrderBy.DeviceName;
             case IWcfBridge.ClientDevicesOrderBy.DeviceIp:
-                return VDIBrokerContract.ClientDevicesOrderBy.DeviceIp;
+                return VDIBrokerContract.ClientDevicesOrderBy.DeviceIPAddress;
             case IWcfBridge.ClientDevicesOrderBy.LastUser:
-                return VDIBrokerContract.ClientDevicesOrderBy.LastUser;
+                return VDIBrokerContract.ClientDevicesOrderBy.LastUserLogonName;
             case IWcfBridge.ClientDevicesOrderBy.RequestTime:
                 return VDIBrokerContract.ClientDevicesOrderBy.RequestTime;
-            case IWcfBridge.ClientDevicesOrderBy.Status:
-                return VDIBrokerContract.ClientDevicesOrderBy.Status;
             case IWcfBridge.ClientDevicesOrderBy.ApproveTime:
                 return VDIBrokerContract.ClientDevicesOrderBy.ApproveTime;
             case IWcfBridge.ClientDevicesOrderBy.ApprovePerson:
                 return VDIBrokerContract.ClientDevicesOrderBy.ApprovePerson;
             default:
-                return VDIBrokerContract.ClientDevicesOrderBy.None;
+                return VDIBrokerContract.ClientDevicesOrderBy.ClientDeviceGuid;
         }
     }
 

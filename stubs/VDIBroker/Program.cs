@@ -11,7 +11,7 @@ namespace VDIBroker
 {
     public class BrokerHost : ServiceHost
     {
-        public const string DefaultAddress = "net.tcp://localhost:8750/VDIBroker";
+        public const string DefaultAddress = "net.tcp://127.0.0.1:8750/VDIBroker";
 
         public readonly BrokerState State;
 
