@@ -13,7 +13,7 @@ namespace VDIBroker
     {
         public const string DefaultAddress = "net.tcp://127.0.0.1:8750/VDIBroker";
 
-        public readonly BrokerState State;
+        public readonly BrokerState Store;
 
         /// <summary>
         /// Endpoints for the management, agent and both extension contracts at the base address, with the
@@ -22,7 +22,7 @@ namespace VDIBroker
         public BrokerHost(string address, string adminName, string adminPassword, ClientDevice[] clientDevices)
             : base(typeof(VDIBrokerService), new Uri(address))
         {
-            State = new BrokerState(address, adminName, adminPassword, clientDevices);
+            Store = new BrokerState(address, adminName, adminPassword, clientDevices);
             var binding = new NetTcpBinding(SecurityMode.None);
             AddServiceEndpoint(typeof(IVDIBrokerOperationsManagementUnsecured), binding, "");
             AddServiceEndpoint(typeof(IVDIBrokerOperationsAgentUnsecured), binding, "");

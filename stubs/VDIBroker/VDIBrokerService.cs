@@ -11,7 +11,7 @@ namespace VDIBroker
     public class VDIBrokerService : IVDIBrokerOperationsManagementUnsecured, IVDIBrokerOperationsAgentUnsecured,
         IVDIBrokerOperationsExtensionUnsecured, IVDIBrokerOperationsExtension, IDisposable
     {
-        private readonly BrokerState S = ((BrokerHost)OperationContext.Current.Host).State;
+        private readonly BrokerState S = ((BrokerHost)OperationContext.Current.Host).Store;
 
         // The VM that an agent's session names, and the host that an extension's session names.
         private string _agentVmGuid;
