@@ -22,13 +22,18 @@ namespace VDIBrokerContract.Tests
         public readonly string Address;
         public BrokerHost Host;
 
+        static TestBroker()
+        {
+            // The async worker logs through VDIBrokerOperationsLogger, which has to be initialised first.
+            VDIBrokerOperationsLogger.Init(Path.Combine(Path.GetTempPath(), "vdibroker-tests-" + Guid.NewGuid() + ".log"));
+        }
+
         public TestBroker() : this(FreePort())
         {
         }
 
         public TestBroker(int port)
         {
-            VDIBrokerOperationsLogger.Init(Path.Combine(Path.GetTempPath(), "vdibroker-tests.log"));
             Address = string.Format("net.tcp://127.0.0.1:{0}/VDIBroker", port);
             string devicesFile = Path.GetTempFileName();
             using (var stream = File.Create(devicesFile))

@@ -249,6 +249,13 @@ namespace CommunicationLib
 
                     throw ex.InnerException;
                 }
+                catch (CommunicationException) when (iterationsCount > 0)
+                {
+                    // The channel is opened on first use, outside the reflection call, so a failed
+                    // open is a communication error too and rebuilds the channel.
+                    _endpointChecked = false;
+                    RefreshChannel();
+                }
             }
             return null;
         }
