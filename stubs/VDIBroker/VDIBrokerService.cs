@@ -7,7 +7,7 @@ using VDIBrokerContract;
 
 namespace VDIBroker
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession)]
     public class VDIBrokerService : IVDIBrokerOperationsManagementUnsecured, IVDIBrokerOperationsAgentUnsecured,
         IVDIBrokerOperationsExtensionUnsecured, IVDIBrokerOperationsExtension, IDisposable
     {

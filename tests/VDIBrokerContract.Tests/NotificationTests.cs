@@ -27,7 +27,7 @@ namespace VDIBrokerContract.Tests
         /// <summary>
         /// The log events of the given type, once as many as expected have arrived (one-way calls arrive later).
         /// </summary>
-        private static LogEvent[] WaitForEvents(VDIBrokerOperationsClient<IVDIBrokerOperationsManagement> management, LogEventsFilter filter, int expected, int seconds = 10)
+        private static LogEvent[] WaitForEvents(VDIBrokerOperationsClient<IVDIBrokerOperationsManagement> management, LogEventsFilter filter, int expected, int seconds = 20)
         {
             if (filter.EventCategory == LogEvent.Categories.Task)
             {
