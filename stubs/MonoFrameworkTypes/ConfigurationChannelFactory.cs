@@ -22,11 +22,18 @@ namespace System.ServiceModel.Configuration
         }
 
         /// <summary>
-        /// Two things of Mono's runtime are met here as .NET Framework behaves. Aborting a channel also aborts the
-        /// channel factory inside this factory, which is then made anew. A session channel connects as it is
-        /// created, so a broker that does not listen fails with EndpointNotFoundException, a CommunicationException.
+        /// Three things of Mono's runtime are met here as .NET Framework behaves. A session channel connects as it is
+        /// created, so Mono's channel is created on the first call that needs it, and a broker that does not listen
+        /// fails there with EndpointNotFoundException, a CommunicationException. Aborting a channel also aborts the
+        /// channel factory inside this factory, which is then made anew. A call on a session whose connection the
+        /// broker has closed is written into that connection without error, so it fails instead as on a faulted channel.
         /// </summary>
         public override TChannel CreateChannel(EndpointAddress address, Uri via)
+        {
+            return (TChannel)new TransportErrorsProxy(() => Connect(address, via)).GetTransparentProxy();
+        }
+
+        private TChannel Connect(EndpointAddress address, Uri via)
         {
             FieldInfo inner = typeof(ChannelFactory).GetField("factory", BindingFlags.Instance | BindingFlags.NonPublic);
             ICommunicationObject innerFactory = inner == null ? null : inner.GetValue(this) as ICommunicationObject;
@@ -36,7 +43,7 @@ namespace System.ServiceModel.Configuration
             }
             try
             {
-                return (TChannel)new TransportErrorsProxy(base.CreateChannel(address, via)).GetTransparentProxy();
+                return base.CreateChannel(address, via);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
@@ -45,30 +52,49 @@ namespace System.ServiceModel.Configuration
         }
 
         /// <summary>
-        /// Passes every call to Mono's channel, and reports its transport's IOException, as on .NET Framework,
-        /// with a CommunicationException.
+        /// Until Mono's channel is created, reports CommunicationState.Created and lets Abort and Close do nothing.
+        /// Passes every other call to Mono's channel, and reports its transport's IOException, as on .NET Framework,
+        /// with a CommunicationException; once the broker has closed the session's connection, the channel is faulted.
         /// </summary>
         private class TransportErrorsProxy : RealProxy, IRemotingTypeInfo
         {
-            private readonly TChannel _channel;
+            private readonly Func<TChannel> _connect;
+            private TChannel _channel;
+            private bool _faulted;
 
-            public TransportErrorsProxy(TChannel channel) : base(typeof(TChannel))
+            public TransportErrorsProxy(Func<TChannel> connect) : base(typeof(TChannel))
             {
-                _channel = channel;
+                _connect = connect;
             }
 
             public string TypeName { get; set; }
 
             public bool CanCastTo(Type fromType, object o)
             {
-                return fromType.IsInstanceOfType(_channel);
+                return fromType.IsAssignableFrom(typeof(TChannel)) || fromType.IsAssignableFrom(typeof(IClientChannel))
+                    || (_channel != null && fromType.IsInstanceOfType(_channel));
             }
 
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
+                if ((_channel == null || _faulted) && (call.MethodName == "get_State" || call.MethodName == "Abort" || call.MethodName == "Close"))
+                {
+                    object state = _faulted ? CommunicationState.Faulted : CommunicationState.Created;
+                    return new ReturnMessage(call.MethodName == "get_State" ? state : null, null, 0, call.LogicalCallContext, call);
+                }
                 try
                 {
+                    if (_channel == null)
+                    {
+                        _channel = _connect();
+                    }
+                    else if (_faulted || (!call.MethodBase.DeclaringType.IsAssignableFrom(typeof(IClientChannel)) && ConnectionClosed()))
+                    {
+                        ((IClientChannel)_channel).Abort();
+                        _faulted = true;
+                        throw new CommunicationObjectFaultedException("The broker has closed the connection of this session channel, which is faulted");
+                    }
                     return new ReturnMessage(call.MethodBase.Invoke(_channel, call.Args), null, 0, call.LogicalCallContext, call);
                 }
                 catch (TargetInvocationException ex)
@@ -78,6 +104,34 @@ namespace System.ServiceModel.Configuration
                         : ex.InnerException;
                     return new ReturnMessage(error, call);
                 }
+                catch (CommunicationException ex)
+                {
+                    return new ReturnMessage(ex, call);
+                }
+            }
+
+            /// <summary>
+            /// Whether the broker has closed the TcpClient under Mono's channel: its proxy's channel, that channel's
+            /// channel (declared on a base type) and that one's client.
+            /// </summary>
+            private bool ConnectionClosed()
+            {
+                object part = RemotingServices.GetRealProxy(_channel);
+                foreach (string name in new[] { "channel", "channel", "client" })
+                {
+                    FieldInfo field = null;
+                    for (Type type = part.GetType(); field == null && type != null; type = type.BaseType)
+                    {
+                        field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                    }
+                    part = field == null ? null : field.GetValue(part);
+                    if (part == null)
+                    {
+                        return false;
+                    }
+                }
+                var client = part as System.Net.Sockets.TcpClient;
+                return client != null && client.Client.Poll(0, System.Net.Sockets.SelectMode.SelectRead) && client.Available == 0;
             }
         }
 

@@ -139,9 +139,16 @@ namespace VDIBrokerContract.Tests
         public void InvokeAsync_DeliversACallQueuedWhileTheBrokerIsDownOnceItIsBack()
         {
             string address = string.Format("net.tcp://127.0.0.1:{0}/VDIBroker", TestBroker.FreePort());
+            Func<VDIBrokerOperationsClient<IVDIBrokerOperationsManagement>> management = () => new VDIBrokerOperationsClient<IVDIBrokerOperationsManagement>("VDIBrokerOperationsManagement",
+                "VDIBrokerBinding", "IVDIBrokerOperationsManagement", address, "CreateManagementSession", TestBroker.AdminName, TestBroker.AdminPassword, false);
+            var printedFilter = new LogEventsFilter { EventType = "ManagedDesktopPrintNotification" };
             var first = StartBrokerProgram(address);
             var queued = new VDIBrokerOperationsClient<IVDIBrokerOperationsAgent>("VDIBrokerOperationsAgent", "VDIBrokerBinding",
-                "IVDIBrokerOperationsAgent", address, null, null, null, true);
+                "IVDIBrokerOperationsAgent", address, "CreateNotificationSession", "vm-1", "", true);
+            queued.InvokeAsync("ManagedDesktopPrintNotification", Severity.Info, "sent before the broker stops");
+            var beforeManagement = management();
+            var before = WaitForEvents(beforeManagement, printedFilter, 1);
+            beforeManagement.Close();
             first.Kill();
             first.WaitForExit();
 
@@ -150,12 +157,12 @@ namespace VDIBrokerContract.Tests
             var second = StartBrokerProgram(address);
             try
             {
-                var management = new VDIBrokerOperationsClient<IVDIBrokerOperationsManagement>("VDIBrokerOperationsManagement", "VDIBrokerBinding",
-                    "IVDIBrokerOperationsManagement", address, "CreateManagementSession", TestBroker.AdminName, TestBroker.AdminPassword, false);
-                var printed = WaitForEvents(management, new LogEventsFilter { EventType = "ManagedDesktopPrintNotification" }, 1, 30);
+                var afterManagement = management();
+                var printed = WaitForEvents(afterManagement, printedFilter, 1, 30);
                 queued.Close();
-                management.Close();
+                afterManagement.Close();
 
+                Assert.Equal("sent before the broker stops", Assert.Single(before).Details);
                 Assert.Equal("queued while down", Assert.Single(printed).Details);
             }
             finally
