@@ -43,6 +43,13 @@ internal unsafe partial class Module1
         std.locale.facet* facet
     );
 
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "?_Incref@facet@locale@std@@QAEXXZ", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _Incref(
+        std.locale.facet* facet
+    );
+
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -493,7 +500,7 @@ internal unsafe partial class Module1
     {
         std.locale.facet* facet = *(std.locale.facet**)_Right;
         *(std.locale.facet**)self = facet;
-        _Release(facet);
+        _Incref(facet);
         return self;
     }
 
