@@ -4,8 +4,7 @@ using VDIBrokerContract;
 
 
 
-[ServiceContract(CallbackContract = typeof(IVDIBrokerOperationsExtension),
-        SessionMode = SessionMode.Required)]
+[ServiceContract(SessionMode = SessionMode.Required)]
 public interface IVDIBrokerOperationsExtension
 {
     [OperationContract(IsOneWay = true)]

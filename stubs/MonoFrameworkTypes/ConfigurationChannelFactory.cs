@@ -52,15 +52,16 @@ namespace System.ServiceModel.Configuration
         }
 
         /// <summary>
-        /// Until Mono's channel is created, reports CommunicationState.Created and lets Abort and Close do nothing.
-        /// Passes every other call to Mono's channel, and reports its transport's IOException, as on .NET Framework,
-        /// with a CommunicationException; once the broker has closed the session's connection, the channel is faulted.
+        /// Until Mono's channel is created, reports CommunicationState.Created, and Closed once Abort or Close has run;
+        /// then a contract call fails with CommunicationObjectAbortedException. Passes every other call to Mono's
+        /// channel, and reports its transport's IOException, as on .NET Framework, with a CommunicationException; once
+        /// the broker has closed the session's connection, the channel is faulted.
         /// </summary>
         private class TransportErrorsProxy : RealProxy, IRemotingTypeInfo
         {
             private readonly Func<TChannel> _connect;
             private TChannel _channel;
-            private bool _faulted;
+            private CommunicationState _state = CommunicationState.Created;
 
             public TransportErrorsProxy(Func<TChannel> connect) : base(typeof(TChannel))
             {
@@ -78,10 +79,16 @@ namespace System.ServiceModel.Configuration
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
-                if ((_channel == null || _faulted) && (call.MethodName == "get_State" || call.MethodName == "Abort" || call.MethodName == "Close"))
+                if ((_channel == null || _state != CommunicationState.Created) && (call.MethodName == "get_State" || call.MethodName == "Abort" || call.MethodName == "Close"))
                 {
-                    object state = _faulted ? CommunicationState.Faulted : CommunicationState.Created;
-                    return new ReturnMessage(call.MethodName == "get_State" ? state : null, null, 0, call.LogicalCallContext, call);
+                    _state = call.MethodName == "get_State" ? _state : CommunicationState.Closed;
+                    return new ReturnMessage(call.MethodName == "get_State" ? (object)_state : null, null, 0, call.LogicalCallContext, call);
+                }
+                if (_state == CommunicationState.Closed)
+                {
+                    return call.MethodBase.DeclaringType.IsAssignableFrom(typeof(IClientChannel))
+                        ? new ReturnMessage(null, null, 0, call.LogicalCallContext, call)
+                        : new ReturnMessage(new CommunicationObjectAbortedException("This channel has been aborted"), call);
                 }
                 try
                 {
@@ -89,10 +96,10 @@ namespace System.ServiceModel.Configuration
                     {
                         _channel = _connect();
                     }
-                    else if (_faulted || (!call.MethodBase.DeclaringType.IsAssignableFrom(typeof(IClientChannel)) && ConnectionClosed()))
+                    else if (_state == CommunicationState.Faulted || (!call.MethodBase.DeclaringType.IsAssignableFrom(typeof(IClientChannel)) && ConnectionClosed()))
                     {
                         ((IClientChannel)_channel).Abort();
-                        _faulted = true;
+                        _state = CommunicationState.Faulted;
                         throw new CommunicationObjectFaultedException("The broker has closed the connection of this session channel, which is faulted");
                     }
                     return new ReturnMessage(call.MethodBase.Invoke(_channel, call.Args), null, 0, call.LogicalCallContext, call);

@@ -42,6 +42,16 @@ namespace VDIBroker
             return new FaultException<VDIBrokerException>(new VDIBrokerException { Type = type, Message = message }, message);
         }
 
+        /// <summary>
+        /// The account that the call's UserAccountContext header names, or null without one.
+        /// </summary>
+        public static UserAccountBasic CallerAccount()
+        {
+            var headers = OperationContext.Current.IncomingMessageHeaders;
+            int index = headers.FindHeader("UserAccountContext", "http://tempuri.org");
+            return index < 0 ? null : headers.GetHeader<UserAccountBasic>(index);
+        }
+
         public DesktopPoolBase Pool(string guid)
         {
             return Pools.FirstOrDefault(p => p.DesktopPoolGuid == guid) ?? throw Fault(VDIBrokerExceptionType.GenericError, "No desktop pool {0}", guid);
@@ -138,7 +148,7 @@ namespace VDIBroker
         }
 
         /// <summary>
-        /// Records a notification as a log event, and sets the state (and logon name) of the desktop it names.
+        /// Records a notification as a log event (with the caller's account when the call names no user), and sets the state (and logon name) of the desktop it names.
         /// </summary>
         public void Record(string component, string objectGuid, string eventType, Severity severity, string details,
             ManagedDesktopBaseStates? newState = null, string username = null)
@@ -157,7 +167,7 @@ namespace VDIBroker
                     EventCategory = newState.HasValue && username == null ? LogEvent.Categories.Power : LogEvent.Categories.Task,
                     EventSeverity = severity,
                     Details = details,
-                    Username = username,
+                    Username = username ?? CallerAccount()?.Username,
                     TimeStamp = DateTime.Now,
                 });
                 if (desktop != null && newState.HasValue)

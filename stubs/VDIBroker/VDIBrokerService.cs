@@ -113,9 +113,7 @@ namespace VDIBroker
         /// </summary>
         public DesktopPoolBase[] GetDesktopPools(DesktopPoolsOrderBy resultsOrderBy, bool resultsAscending, long resultsLimit, long resultsOffset)
         {
-            var headers = OperationContext.Current.IncomingMessageHeaders;
-            int index = headers.FindHeader("UserAccountContext", "http://tempuri.org");
-            var account = index < 0 ? null : headers.GetHeader<UserAccountBasic>(index);
+            var account = BrokerState.CallerAccount();
             lock (S)
             {
                 var pools = S.Pools.Where(p => account == null || IsPoolAdminOfDesktopPool(p.DesktopPoolGuid, account)).ToList();

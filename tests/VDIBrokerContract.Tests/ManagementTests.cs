@@ -158,10 +158,14 @@ namespace VDIBrokerContract.Tests
         {
             var client = new CommunicationLib.VDIBrokerOperationsClient<IVDIBrokerOperationsManagement>("VDIBrokerOperationsManagement",
                 "VDIBrokerBinding", "IVDIBrokerOperationsManagement", _broker.Address, null, null, null, false);
-            _broker.Host.Abort();
+            using (var other = new TestBroker())
+            {
+                other.Management().Close();
+                _broker.Host.Abort();
 
-            var error = Assert.Throws<CommunicationException>(() => client.Invoke("GetVDISummary"));
-            Assert.StartsWith("Unable to connect to 127.0.0.1:", error.Message);
+                var error = Assert.Throws<CommunicationException>(() => client.Invoke("GetVDISummary"));
+                Assert.Equal("Unable to connect to 127.0.0.1:" + new Uri(_broker.Address).Port, error.Message);
+            }
         }
     }
 }

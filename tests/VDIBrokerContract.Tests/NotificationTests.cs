@@ -107,6 +107,7 @@ namespace VDIBrokerContract.Tests
         {
             var management = _broker.Management();
             var agent = _broker.Agent("vm-1", true);
+            agent.SetUserAccountContext(new UserAccountBasic { Domain = "CORP", Username = "printer" });
             for (int i = 1; i <= 5; i++)
             {
                 agent.InvokeAsync("ManagedDesktopPrintNotification", Severity.Info, "page " + i);
@@ -116,8 +117,29 @@ namespace VDIBrokerContract.Tests
             agent.Close();
 
             Assert.Equal(Enumerable.Range(1, 5).Select(i => "page " + i), printed.Select(e => e.Details));
+            Assert.All(printed, e => Assert.Equal("printer", e.Username));
             Assert.Throws<ApplicationException>(() => agent.InvokeAsync("ManagedDesktopPrintNotification", Severity.Info, "late"));
             management.Close();
+        }
+
+        [Fact]
+        public void InvokeAsync_DropsACallTheBrokerRefusesAndSendsTheNext()
+        {
+            var management = _broker.Management();
+            var queued = new VDIBrokerOperationsClient<IVDIBrokerOperationsManagement>("VDIBrokerOperationsManagement", "VDIBrokerBinding",
+                "IVDIBrokerOperationsManagement", _broker.Address, "CreateManagementSession", TestBroker.AdminName, TestBroker.AdminPassword, true);
+            queued.InvokeAsync("DeleteDesktopPoolByGuid", "no-such-pool");
+            queued.InvokeAsync("CreateDesktopPool", new DesktopPoolBase { DesktopPoolName = "Pool" });
+
+            DesktopPoolBase[] pools = null;
+            for (int wait = 0; wait < 100 && (pools = (DesktopPoolBase[])management.Invoke("GetDesktopPools", DesktopPoolsOrderBy.DesktopPoolName, true, -1L, 0L)).Length == 0; wait++)
+            {
+                Thread.Sleep(100);
+            }
+            queued.Close();
+            management.Close();
+
+            Assert.Equal("Pool", Assert.Single(pools).DesktopPoolName);
         }
 
         /// <summary>
@@ -164,6 +186,7 @@ namespace VDIBrokerContract.Tests
 
                 Assert.Equal("sent before the broker stops", Assert.Single(before).Details);
                 Assert.Equal("queued while down", Assert.Single(printed).Details);
+                Assert.Equal("vm-1", printed[0].EventObjectGuid);
             }
             finally
             {

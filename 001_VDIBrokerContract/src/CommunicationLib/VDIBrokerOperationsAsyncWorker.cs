@@ -5,6 +5,7 @@ using System.ServiceModel;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using VDIBrokerContract;
 
 namespace CommunicationLib
 {        
@@ -26,7 +27,7 @@ namespace CommunicationLib
         
         private readonly AutoResetEvent _wakeEvent = new AutoResetEvent(initialState:false);
         
-        private readonly ConcurrentQueue<Tuple<string, object[]>> _itemsQueue = new ConcurrentQueue<Tuple<string, object[]>>();
+        private readonly ConcurrentQueue<Tuple<string, object[], UserAccountBasic>> _itemsQueue = new ConcurrentQueue<Tuple<string, object[], UserAccountBasic>>();
 
         public VDIBrokerOperationsAsyncWorker(VDIBrokerOperationsClient<TChannel> operationsClient)
         {
@@ -36,10 +37,11 @@ namespace CommunicationLib
         
         private void WorkerRoutine()
         {
-            Tuple<string, object[]> queuedItem = null;
+            Tuple<string, object[], UserAccountBasic> queuedItem = null;
 
-            // A call that fails with CommunicationException keeps queuedItem set, so the same call
-            // is retried after the pause instead of being lost.
+            // A call that fails with CommunicationException, other than a fault the service
+            // returned, keeps queuedItem set, so the same call is retried after the pause instead
+            // of being lost.
             while (!_shutdownEvent.IsSet)
             {
                 if (queuedItem == null)
@@ -67,12 +69,15 @@ namespace CommunicationLib
 
                 try
                 {
+                    // The user account context is thread-local, so the one the caller had when
+                    // enqueueing is set on this thread.
+                    _operationsClient.SetUserAccountContext(queuedItem.Item3);
                     _operationsClient.Invoke(queuedItem.Item1, queuedItem.Item2);
                     VDIBrokerOperationsLogger.WriteLogEntry(Logger.LogLevel.Info, "Queued item has been sent to Broker. " + _itemsQueue.Count + " items left");
                 }
                 catch (Exception ex)
                 {
-                    if (ex is CommunicationException)
+                    if (ex is CommunicationException && !(ex is FaultException))
                     {
                         VDIBrokerOperationsLogger.WriteLogEntry(Logger.LogLevel.Error, "Unable to send info to Broker: " + ex.Message);
                         // Waits 15 s between retries, but returns early when Shutdown is
@@ -82,7 +87,8 @@ namespace CommunicationLib
                     }
                     else
                     {
-                        // Any other failure drops the call, since retrying would not help.
+                        // Any other failure, a fault included, drops the call, since retrying
+                        // would not help.
                         VDIBrokerOperationsLogger.WriteLogEntry(Logger.LogLevel.Error, "Failed to send info to Broker via " + queuedItem.Item1 + " with " + string.Join(", ", queuedItem.Item2) + ": " + ex.Message);
                     }
                 }
@@ -109,7 +115,7 @@ namespace CommunicationLib
                 throw new ApplicationException("Maximum number of worker items in the queue is reached");
             }
             logger.Append("2 phase = " + st.ElapsedMilliseconds / 1000);
-            _itemsQueue.Enqueue(new Tuple<string, object[]>(methodName, args));
+            _itemsQueue.Enqueue(new Tuple<string, object[], UserAccountBasic>(methodName, args, _operationsClient.GetUserAccountContext()));
             logger.Append("3 phase = " + st.ElapsedMilliseconds / 1000);
             _wakeEvent.Set();// set signal.Waiting thread goes on processing data.
             logger.Append("4 phase = " + st.ElapsedMilliseconds / 1000);

@@ -28,10 +28,9 @@ namespace CommunicationLib
         private readonly string _customAuthorizationRoutine;        
 
         /// <summary>
-        /// The factory is static, so every instance shares the most recently built one, whatever
-        /// the generic type argument.
+        /// Each instance keeps the factory built for its own endpoint and credentials.
         /// </summary>
-        private static ConfigurationChannelFactory<TChannel> _channelFactory;
+        private ConfigurationChannelFactory<TChannel> _channelFactory;
 
         private ChannelWrapper _channelWrapper;
 
@@ -62,7 +61,18 @@ namespace CommunicationLib
                 {
                     var credentials = _channelFactory.Endpoint.Behaviors.Find<System.ServiceModel.Description.ClientCredentials>();
 
-                    Invoke(_customAuthorizationRoutine, credentials.UserName.UserName, credentials.UserName.Password);
+                    try
+                    {
+                        Invoke(_customAuthorizationRoutine, credentials.UserName.UserName, credentials.UserName.Password);
+                    }
+                    catch (Exception ex) when (!(ex is FaultException))
+                    {
+                        // A channel that could not be authorized is disposed, which aborts it unless it
+                        // opened, so that the next call rebuilds it instead of going out without the
+                        // session; a fault the broker returned is left to the caller.
+                        _channelWrapper.Dispose();
+                        throw;
+                    }
                 }
             }            
         }
@@ -122,27 +132,36 @@ namespace CommunicationLib
 
         private object InvokeInternal(TimeSpan operationTimeout, MethodInfo methodInfo, params object[] args)
         {
-            //here we are using thread local var, so concurrent calls are possible
-            _channelWrapper.OperationTimeout = operationTimeout;
-            // The user context is thread-local, so each calling thread sends its own header; the
-            // header goes only on the call made inside the scope.
-            if (_userAccountContext.IsValueCreated && _userAccountContext.Value != null)
+            // The timeout belongs to the shared channel, so it is set and used under the lock that
+            // RefreshChannel takes; no other thread's call or refresh comes in between.
+            lock (_channelWrapperLock)
             {
-                //append SOAP header to operations context to pass user account context
-                using (OperationContextScope scope = new OperationContextScope((IClientChannel) _channelWrapper.Channel))
+                _channelWrapper.OperationTimeout = operationTimeout;
+                // The user context is thread-local, so each calling thread sends its own header; the
+                // header goes only on the call made inside the scope.
+                if (_userAccountContext.IsValueCreated && _userAccountContext.Value != null)
                 {
-                    var header = MessageHeader.CreateHeader("UserAccountContext", "http://tempuri.org", _userAccountContext.Value);
-                    OperationContext.Current.OutgoingMessageHeaders.Add(header);
-                    return methodInfo.Invoke(_channelWrapper.Channel, args);
+                    //append SOAP header to operations context to pass user account context
+                    using (OperationContextScope scope = new OperationContextScope((IClientChannel) _channelWrapper.Channel))
+                    {
+                        var header = MessageHeader.CreateHeader("UserAccountContext", "http://tempuri.org", _userAccountContext.Value);
+                        OperationContext.Current.OutgoingMessageHeaders.Add(header);
+                        return methodInfo.Invoke(_channelWrapper.Channel, args);
+                    }
+                    
                 }
-                
+                return methodInfo.Invoke(_channelWrapper.Channel, args);
             }
-            return methodInfo.Invoke(_channelWrapper.Channel, args);
         }
 
         public void SetUserAccountContext(UserAccountBasic userAccount)
         {
             _userAccountContext.Value = userAccount;
+        }
+
+        internal UserAccountBasic GetUserAccountContext()
+        {
+            return _userAccountContext.Value;
         }
 
         /// <summary>
@@ -158,7 +177,7 @@ namespace CommunicationLib
         /// Makes a plain TCP connect to the endpoint's host and port to fail fast before a call
         /// that could hang; a host name resolves to its first IPv4 address.
         /// </summary>
-        private static void CheckEndpointAccessibility()
+        private void CheckEndpointAccessibility()
         {
             IPAddress ipAddress;
             var host = _channelFactory.Endpoint.Address.Uri.Host;
@@ -193,8 +212,8 @@ namespace CommunicationLib
 
         /// <summary>
         /// Runs up to 4 attempts (retry counter 3 down to 0). A timeout on a Get* call is retried
-        /// with the 1-hour timeout; faults are rethrown at once; communication errors rebuild the
-        /// channel while retries remain.
+        /// with the 1-hour timeout while retries remain; faults are rethrown at once; communication
+        /// errors rebuild the channel while retries remain.
         /// </summary>
         public object Invoke(string methodName, params object[] args)
         {            
@@ -224,10 +243,8 @@ namespace CommunicationLib
                 }
                 catch (TargetInvocationException ex)
                 {                    
-                    if ((ex.InnerException is TimeoutException) && isGetOperation)
+                    if ((ex.InnerException is TimeoutException) && isGetOperation && iterationsCount > 0)
                     {                        
-                        // This branch does not check iterationsCount, so if the last attempt times
-                        // out the loop ends and null is returned.
                         _endpointChecked = false;
                         operationTimeout = TimeSpan.FromMilliseconds(_DEFAULT_OPERATION_TIMEOUT);
                         continue;
@@ -286,6 +303,10 @@ namespace CommunicationLib
 
         public void Dispose()
         {
+            if (_asyncWorker != null)
+            {
+                _asyncWorker.Shutdown();
+            }
             if (_channelWrapper != null)
             {
                 _channelWrapper.Dispose();

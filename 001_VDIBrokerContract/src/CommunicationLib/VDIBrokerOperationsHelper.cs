@@ -75,7 +75,10 @@ namespace CommunicationLib
             // Clearing the resolver stops the loader from fetching external DTDs or entities
             // referenced by the embedded config.
             doc.XmlResolver = null;
-            doc.Load(fileStream);
+            using (fileStream)
+            {
+                doc.Load(fileStream);
+            }
             doc.PreserveWhitespace = true;
 
             // Save XML into temp file and return its path
