@@ -148,7 +148,8 @@ namespace VDIBroker
         }
 
         /// <summary>
-        /// Records a notification as a log event (with the caller's account when the call names no user), and sets the state (and logon name) of the desktop it names.
+        /// Records a notification as a log event (with the caller's account when the call names no user), and sets the
+        /// state (and logon name) of the desktop it names.
         /// </summary>
         public void Record(string component, string objectGuid, string eventType, Severity severity, string details,
             ManagedDesktopBaseStates? newState = null, string username = null)
