@@ -35,13 +35,12 @@ namespace CommunicationLib
 
         public static void WriteError(string format, params object[] args)
         {
-            // 4 and 2 are cast to LogLevel, as in WriteLogEntry, for error and info entries.
-            WriteLogEntry(4, String.Format(format, args));
+            WriteLogEntry(Logger.LogLevel.Error, String.Format(format, args));
         }
 
         public static void WriteInfo(string format, params object[] args)
         {
-            WriteLogEntry(2, String.Format(format, args));
+            WriteLogEntry(Logger.LogLevel.Info, String.Format(format, args));
         }
     }
 }
