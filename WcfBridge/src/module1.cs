@@ -432,7 +432,7 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static std._Exception_ptr* ExceptionPtrAssign(std._Exception_ptr* self, std._Exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)self, (void*)_Rhs);
+        __ExceptionPtrCopy(self, _Rhs);
         return self;
     }
 
@@ -440,12 +440,12 @@ internal unsafe partial class Module1
     {
         // The count is in wide characters, so shifting left by 1 converts it to bytes; for example
         // 10 characters is 20 bytes.
-        return (char*)memmove((void*)_S1, (void*)_S2, _N << 1);
+        return (char*)memmove(_S1, _S2, _N << 1);
     }
 
     internal static char* WideCharTraitsMove(char* _First1, char* _First2, uint _Count)
     {
-        return (char*)memmove((void*)_First1, (void*)_First2, _Count << 1);
+        return (char*)memmove(_First1, _First2, _Count << 1);
     }
 
     internal static void WideCharTraitsAssign(char* _Left, char* _Right)
@@ -468,7 +468,7 @@ internal unsafe partial class Module1
 
     internal static sbyte* NarrowCharTraitsMove(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
 
     internal static void NarrowCharTraitsAssign(sbyte* _Left, sbyte* _Right)
@@ -739,7 +739,7 @@ internal unsafe partial class Module1
     {
         // Character data starts right after the 16-byte header, and the reference count is at
         // offset 12.
-        return (void*)((byte*)self + 16);
+        return (byte*)self + 16;
     }
 
     internal static void StringDataAddRef(ATL.CStringData* self)
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
         if (settings != null)
         {
             CommonSettingsDestruct(settings);
-            delete((void*)settings);
+            delete(settings);
         }
     }
 
@@ -999,16 +999,16 @@ internal unsafe partial class Module1
         // happens, for example when the object sits in an array or on the stack.
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static void Free(IWcfBridge.VDIPerformanceSettings* settings)
     {
         if (settings != null)
         {
-            delete((void*)settings);
+            delete(settings);
         }
     }
 
@@ -1016,7 +1016,7 @@ internal unsafe partial class Module1
     {
         if (settings != null)
         {
-            delete((void*)settings);
+            delete(settings);
         }
     }
 
@@ -1024,7 +1024,7 @@ internal unsafe partial class Module1
     {
         if (summary != null)
         {
-            delete((void*)summary);
+            delete(summary);
         }
     }
 
@@ -1039,7 +1039,7 @@ internal unsafe partial class Module1
     {
         if (str != null)
         {
-            free((void*)str);
+            free(str);
         }
     }
 
@@ -1167,7 +1167,7 @@ internal unsafe partial class Module1
         if (desktopPool != null)
         {
             DesktopPoolDestruct(desktopPool);
-            delete((void*)desktopPool);
+            delete(desktopPool);
         }
     }
 
@@ -1176,16 +1176,16 @@ internal unsafe partial class Module1
         DesktopPoolDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static void Free(IWcfBridge.DesktopPoolSummary* desktopPoolSummary)
     {
         if (desktopPoolSummary != null)
         {
-            delete((void*)desktopPoolSummary);
+            delete(desktopPoolSummary);
         }
     }
 
@@ -1207,7 +1207,7 @@ internal unsafe partial class Module1
         if (userAccount != null)
         {
             UserAccountDestruct(userAccount);
-            delete((void*)userAccount);
+            delete(userAccount);
         }
     }
 
@@ -1216,9 +1216,9 @@ internal unsafe partial class Module1
         UserAccountDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static VDIBrokerContract.VirtualizationHostsOrderBy ConvertVirtualizationHostsOrderByToManagedOne(IWcfBridge.VirtualizationHostsOrderBy orderBy)
@@ -1294,7 +1294,7 @@ internal unsafe partial class Module1
         if (managedDesktop != null)
         {
             ManagedDesktopDestruct(managedDesktop);
-            delete((void*)managedDesktop);
+            delete(managedDesktop);
         }
     }
 
@@ -1303,9 +1303,9 @@ internal unsafe partial class Module1
         ManagedDesktopDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static VDIBrokerContract.ManagedDesktopsFilter ConvertManagedDesktopsFilterToManagedOne(IWcfBridge.ManagedDesktopsFilter* filter)
@@ -1374,7 +1374,7 @@ internal unsafe partial class Module1
     {
         if (settings != null)
         {
-            delete((void*)settings);
+            delete(settings);
         }
     }
 
@@ -1383,7 +1383,7 @@ internal unsafe partial class Module1
         if (clientDevice != null)
         {
             ClientDeviceDestruct(clientDevice);
-            delete((void*)clientDevice);
+            delete(clientDevice);
         }
     }
 
@@ -1392,9 +1392,9 @@ internal unsafe partial class Module1
         ClientDeviceDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static VDIBrokerContract.ClientDevicesFilter ConvertClientDevicesFilterToManagedOne(IWcfBridge.ClientDevicesFilter* filter)
@@ -1480,8 +1480,7 @@ internal unsafe partial class Module1
                 cursor++;
             } while (*cursor != 0);
         }
-        int length = (int)(cursor - _Ptr);
-        NarrowStringAssign(self, _Ptr, (uint)length);
+        NarrowStringAssign(self, _Ptr, (uint)(cursor - _Ptr));
         return self;
     }
 
@@ -1566,7 +1565,7 @@ internal unsafe partial class Module1
     {
         // Allocates a normal GC handle with no target yet, so the managed client can be set later
         // and is kept alive while native code holds it.
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(void**)self = handle.ToPointer();
         return self;
     }
@@ -1587,7 +1586,7 @@ internal unsafe partial class Module1
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(void**)self);
         // Swaps the target in place without reallocating the handle.
-        handle.Target = (object)client;
+        handle.Target = client;
         return self;
     }
 
@@ -1623,7 +1622,7 @@ internal unsafe partial class Module1
             // the source.
             if ((uint)(*(int*)((byte*)_Right + 20)) < 16u)
             {
-                memmove((void*)self, (void*)_Right, (uint)(*(int*)((byte*)_Right + 16) + 1));
+                memmove(self, _Right, (uint)(*(int*)((byte*)_Right + 16) + 1));
             }
             else
             {
@@ -1649,8 +1648,7 @@ internal unsafe partial class Module1
                 cursor++;
             } while (*cursor != 0);
         }
-        int length = (int)(cursor - _Ptr);
-        return NarrowStringAssign(self, _Ptr, (uint)length);
+        return NarrowStringAssign(self, _Ptr, (uint)(cursor - _Ptr));
     }
 
     internal static uint NarrowStringSize(std.NarrowString* self)
@@ -1767,7 +1765,7 @@ internal unsafe partial class Module1
 
     internal static void CharAllocatorDeallocate(std.CharAllocator* self, sbyte* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static void WideStringEos(std.WideString* self, uint _Newsize)
@@ -1789,7 +1787,7 @@ internal unsafe partial class Module1
 
     internal static void WideCharAllocatorDeallocate(std.WideCharAllocator* self, char* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static int CStringLoadString(ATL.WideCString* self, uint nID)
@@ -1917,12 +1915,12 @@ internal unsafe partial class Module1
     {
         // Lengths are in characters, so both are doubled to get byte counts for the byte-based
         // copy; a return code from this call is never checked.
-        memcpy_s((void*)pchDest, nDestLen << 1, (void*)pchSrc, (uint)(nChars << 1));
+        memcpy_s(pchDest, nDestLen << 1, pchSrc, (uint)(nChars << 1));
     }
 
     internal static void CopyCharsOverlapped(char* pchDest, uint nDestLen, char* pchSrc, int nChars)
     {
-        memmove_s((void*)pchDest, nDestLen << 1, (void*)pchSrc, (uint)(nChars << 1));
+        memmove_s(pchDest, nDestLen << 1, pchSrc, (uint)(nChars << 1));
     }
 
     internal static void ThrowMemoryException()
@@ -1947,7 +1945,7 @@ internal unsafe partial class Module1
 
     internal static uint WideCharAllocatorMaxSize(std.WideCharAllocator* self)
     {
-        return 2147483647u;
+        return int.MaxValue;
     }
 
     internal static int SafeStringLength(char* psz)
