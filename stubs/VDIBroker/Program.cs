@@ -23,6 +23,10 @@ namespace VDIBroker
             : base(typeof(VDIBrokerService), new Uri(address))
         {
             Store = new BrokerState(address, adminName, adminPassword, clientDevices);
+            // Mono's net.tcp service keeps a pool thread blocked on the accept and on each open session, and its pool
+            // adds a thread only when no work item has completed for a while: a new session was not answered while
+            // another one kept calling. With this many threads from the start, every session is served at once.
+            ThreadPool.SetMinThreads(32, 32);
             var binding = new NetTcpBinding(SecurityMode.None);
             AddServiceEndpoint(typeof(IVDIBrokerOperationsManagementUnsecured), binding, "");
             AddServiceEndpoint(typeof(IVDIBrokerOperationsAgentUnsecured), binding, "");
